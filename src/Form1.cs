@@ -10,6 +10,13 @@ namespace WinApplisct6_020823
 {
 	public partial class Form1 : global::System.Windows.Forms.Form
 	{
+		private global::System.ComponentModel.IContainer components;
+		private global::System.Timers.Timer _Timer1;
+		private global::System.Windows.Forms.Button _Button1, _Button2, _Button3;
+		private global::System.Windows.Forms.Label _Label1, _Label2, _Label3, _Label4, _Label5, _Label6;
+		private global::System.Windows.Forms.TextBox _TextBox1, _TextBox2, _TextBox3;
+		private int H, M, S;
+
 		internal virtual global::System.Timers.Timer Timer1
 		{
 			// Synchronized locks the instance during the swap, so unhooking the old timer's
