@@ -45,6 +45,11 @@ namespace WinApplisct6_020823.Tests
 		private static string[] Shown(Form1 form)
 		{
 			Pump(() => form.Label3.Text != "", 5000);
+			return Labels(form);
+		}
+
+		private static string[] Labels(Form1 form)
+		{
 			return new[] { form.Label1.Text, form.Label2.Text, form.Label3.Text };
 		}
 
@@ -92,7 +97,7 @@ namespace WinApplisct6_020823.Tests
 			form.Button2.PerformClick();
 			Pump(() => false, 1500);
 			Assert.False(form.Timer1.Enabled);
-			Assert.Equal(new[] { "1", "2", "36" }, new[] { form.Label1.Text, form.Label2.Text, form.Label3.Text });
+			Assert.Equal(new[] { "1", "2", "36" }, Labels(form));
 		}
 
 		[Fact]
