@@ -401,12 +401,19 @@ namespace WinApplisct6_020823
 
 		private void Button1_Click(object sender, global::System.EventArgs e)
 		{
-			// Conversions.ToInteger parses the text and throws on empty or non-numeric input, so
-			// the timer is never started. Values out of range such as 75 minutes are accepted and
-			// only get normalised on the next tick.
-			this.H = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox1.Text);
-			this.M = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox2.Text);
-			this.S = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox3.Text);
+			// Conversions.ToInteger parses the text and throws on empty or non-numeric input; the
+			// click then returns without starting the timer. Values out of range such as 75 minutes
+			// are accepted and only get normalised on the next tick.
+			try
+			{
+				this.H = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox1.Text);
+				this.M = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox2.Text);
+				this.S = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(this.TextBox3.Text);
+			}
+			catch (global::System.InvalidCastException)
+			{
+				return;
+			}
 			// Pressing START again reloads H, M and S from the text boxes, which overwrites the
 			// running time.
 			this.Timer1.Enabled = true;
@@ -428,9 +435,8 @@ namespace WinApplisct6_020823
 
 		/// <summary>
 		/// Runs on the UI thread because SynchronizingObject is this form, so the labels can be set
-		/// directly. Each tick adds 6 to S; when S reaches 60 or more it resets to 0 rather than
-		/// keeping the remainder. For example, S = 57 becomes 63, then 0, and M goes up by one, so
-		/// 3 seconds are dropped.
+		/// directly. Each tick adds 6 to S; when S reaches 60 or more, 60 of it is carried into M
+		/// and the remainder is kept. For example, S = 57 becomes 63, then 3, and M goes up by one.
 		/// </summary>
 		private void Timer1_Elapsed(object sender, global::System.Timers.ElapsedEventArgs e)
 		{
@@ -442,7 +448,7 @@ namespace WinApplisct6_020823
 			{
 				num = checked(this.M + 1);
 				this.M = num;
-				this.S = 0;
+				this.S -= 60;
 			}
 			// Checked after the seconds carry, so a carry from S that makes M reach 60 rolls into
 			// H on the same tick.

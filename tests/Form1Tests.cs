@@ -72,20 +72,22 @@ namespace WinApplisct6_020823.Tests
 		public void TickCarriesSecondsIntoMinutesAndMinutesIntoHoursAndWrapsAt24Hours()
 		{
 			var seconds = Start("0", "7", "54");
+			var remainder = Start("0", "7", "57");
 			var minutes = Start("2", "59", "54");
 			var carried = Start("23", "59", "54");
 			var typed = Start("30", "0", "0");
 			Assert.Equal(new[] { "0", "8", "0" }, Shown(seconds));
+			Assert.Equal(new[] { "0", "8", "3" }, Shown(remainder));
 			Assert.Equal(new[] { "3", "0", "0" }, Shown(minutes));
 			Assert.Equal(new[] { "0", "0", "0" }, Shown(carried));
 			Assert.Equal(new[] { "0", "0", "0" }, Shown(typed));
 		}
 
 		[Fact]
-		public void StartWithANonNumericFieldThrowsAndLeavesTheTimerOff()
+		public void StartWithABlankFieldLeavesTheTimerOff()
 		{
-			var form = Type("1", "x", "30");
-			Assert.Throws<InvalidCastException>(() => form.Button1.PerformClick());
+			var form = Type("1", "", "30");
+			form.Button1.PerformClick();
 			Assert.False(form.Timer1.Enabled);
 		}
 
