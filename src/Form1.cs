@@ -442,20 +442,17 @@ namespace WinApplisct6_020823
 		{
 			// The addition is checked, so S near int.MaxValue from typed input throws
 			// OverflowException instead of wrapping around.
-			int num = checked(this.S + 6);
-			this.S = num;
+			this.S = checked(this.S + 6);
 			if (this.S >= 60)
 			{
-				num = checked(this.M + 1);
-				this.M = num;
+				this.M = checked(this.M + 1);
 				this.S -= 60;
 			}
 			// Checked after the seconds carry, so a carry from S that makes M reach 60 rolls into
 			// H on the same tick.
 			if (this.M >= 60)
 			{
-				num = checked(this.H + 1);
-				this.H = num;
+				this.H = checked(this.H + 1);
 				this.M = 0;
 			}
 			// Any hour of 24 or more, whether carried or typed in, resets the whole time to 0:0:0.
