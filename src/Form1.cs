@@ -378,7 +378,7 @@ namespace WinApplisct6_020823
 			this.Timer1.SynchronizingObject = this;
 			this.AutoScaleBaseSize = new global::System.Drawing.Size(5, 12);
 			this.ClientSize = new global::System.Drawing.Size(292, 158);
-			this.Controls.AddRange(new global::System.Windows.Forms.Control[12]
+			this.Controls.AddRange(new global::System.Windows.Forms.Control[]
 			{
 				this.Button3,
 				this.Button2,
