@@ -86,9 +86,7 @@ namespace WinApplisct6_020823.Tests
 		[Fact]
 		public void StartWithABlankFieldLeavesTheTimerOff()
 		{
-			var form = Type("1", "", "30");
-			form.Button1.PerformClick();
-			Assert.False(form.Timer1.Enabled);
+			Assert.False(Start("1", "", "30").Timer1.Enabled);
 		}
 
 		[Fact]
